@@ -140,47 +140,6 @@ namespace Melmedex.Interop.BRANOTOR
     }
 
     /// <summary>
-    /// Combines read-only contour names with settable method, location and user-specified values.
-    /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("677EE03A-3BAE-473A-BAF4-2D10AB33476D")]
-    public interface IAnsMerStackingDetails
-    {
-        /// <summary>
-        /// The numeric codes for the stacking method and the reference location are defined by the
-        /// COM object.
-        /// </summary>
-        [DispId(1)]
-        int StackingMethod { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] set; }
-        [DispId(2)]
-        int RefLocationType { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] set; }
-        [DispId(3)]
-        string LEContour { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [DispId(4)]
-        string TEContour { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [DispId(5)]
-        string StackingContour { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [DispId(6)]
-        int ArrangeLETE { [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] set; }
-        [DispId(7)]
-        double UserSpecM { [MethodImpl(MethodImplOptions.InternalCall), DispId(7)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(7)] set; }
-        [DispId(8)]
-        double UserSpecRTheta { [MethodImpl(MethodImplOptions.InternalCall), DispId(8)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(8)] set; }
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x65)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string LocalizePropertyName([In, MarshalAs(UnmanagedType.BStr)] string propName);
-        /// <summary>
-        /// Here the count uses DispId 200 and ParaItem uses 0xc9, unlike 0x14 and 0x15 in the
-        /// camberline and thickness interfaces. Late-bound callers must therefore use the IDs of
-        /// the specific interface.
-        /// </summary>
-        [DispId(200)]
-        int ParaItemCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(200)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xc9)]
-        [return: MarshalAs(UnmanagedType.IDispatch)]
-        object ParaItem([In] int nPos);
-    }
-
-    /// <summary>
     /// The blade name is read-only; only Location can be set.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("6CB473B5-33AC-40A3-9B00-93689050D3C7")]
@@ -190,26 +149,6 @@ namespace Melmedex.Interop.BRANOTOR
         string MainBladeName { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DispId(2)]
         double Location { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] set; }
-    }
-
-    /// <summary>
-    /// Count-and-fetch list: read NumSectionDef, then request items by nID with GetSectionDef.
-    /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("C6AC66E2-F8F5-4871-A20E-380676886EB7")]
-    public interface IAnsSectionDefListDetails
-    {
-        [DispId(1)]
-        int NumSectionDef { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
-        /// <summary>
-        /// The item is returned as bare IDispatch and must be cast before use; the valid range of
-        /// nID is set by the COM object.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
-        [return: MarshalAs(UnmanagedType.IDispatch)]
-        object GetSectionDef([In] int nID);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x65)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string LocalizePropertyName([In, MarshalAs(UnmanagedType.BStr)] string propName);
     }
 
     /// <summary>

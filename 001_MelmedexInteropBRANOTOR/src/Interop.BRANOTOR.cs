@@ -104,6 +104,78 @@ namespace Melmedex.Interop.BRANOTOR
     }
 
     /// <summary>
+    /// The add-in's own interface, implemented by BMObjectsClass: same members, order, marshalling
+    /// and DispIds as the coclass. The native IID is not in these files, so the Guid is its own.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("D170A53C-D785-45BE-96DE-5A26C8297FA0")]
+    public interface IBMObjects
+    {
+        [DispId(0x65)]
+        void loadInterfaces([In, MarshalAs(UnmanagedType.IUnknown)] object pAddIn,
+            [In, MarshalAs(UnmanagedType.IUnknown)] object pGUIModeler,
+            [In, MarshalAs(UnmanagedType.IUnknown)] object pAGObject);
+        [DispId(0x66)]
+        void PreUnload();
+        [DispId(200)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object GetFeaClientFromLabel([In, MarshalAs(UnmanagedType.BStr)] string label);
+        [DispId(0xc9)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object GetFeaClientFromHost([In, MarshalAs(UnmanagedType.IDispatch)] object piFeaHost);
+        [DispId(0x12d)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetBMString([In, MarshalAs(UnmanagedType.BStr)] string StringID);
+        [DispId(0x12e)]
+        int constant([In, MarshalAs(UnmanagedType.BStr)] string key);
+        [DispId(0x12f)]
+        bool IsBMFeaClient([In, MarshalAs(UnmanagedType.IDispatch)] object pClientFea);
+        [DispId(400)]
+        int GetKernelNum();
+        [DispId(0x191)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object FlowPath([In] int nKernelID);
+        [DispId(0x192)]
+        int NumFeaManaged([In] int nKernelID);
+        [DispId(0x193)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object GetDMFeature([In] int nKernelID, [In] int nFeaPos);
+        [DispId(500)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object EventHandler([In] ansBMEventHandlerType EventType);
+        [DispId(0x1f5)]
+        void FeatureSelected([In, MarshalAs(UnmanagedType.IDispatch)] object fClient,
+            [In, MarshalAs(UnmanagedType.BStr)] string strParentName);
+        [DispId(0x1f6)]
+        void PresetTButton();
+        [DispId(0x1f7)]
+        void SetFeaSelFilter([In, MarshalAs(UnmanagedType.BStr)] string strKey);
+        [DispId(0x1f8)]
+        void SetFeaTButtonCheck([In, MarshalAs(UnmanagedType.BStr)] string strKey);
+        [DispId(0x1f9)]
+        void ResetLayout();
+        [DispId(0x25b)]
+        void SuppressAllFluidBodies(bool v);
+    }
+
+    /// <summary>
+    /// Enums of the native type library whose members these files never name; values pass as
+    /// plain integers.
+    /// </summary>
+    public enum ansBMEventHandlerType
+    {
+    }
+
+    public enum ansBMLayerDefType
+    {
+    }
+
+    public enum ansBMHorzDimType
+    {
+    }
+
+    /// <summary>
     /// Dual interface: members are reachable by vtable or by IDispatch through the DispIds, so
     /// declaration order and DispIds must both stay as they are.
     /// </summary>

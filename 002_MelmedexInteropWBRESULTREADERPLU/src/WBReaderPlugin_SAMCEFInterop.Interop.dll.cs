@@ -53,7 +53,7 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// not contiguous, so a gap does not mean a slot is free.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void setFileName([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string fname);
         
         /// <summary>
@@ -63,11 +63,11 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// fills.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(4)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getFileInfo(ref double pData);
         
         [System.Runtime.InteropServices.DispIdAttribute(9)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getElementType(int etypeNum, ref int pShape, ref int pOrder, ref int pShell, ref int pStif);
         
         /// <summary>
@@ -76,19 +76,19 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// call.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(10)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getNodes(System.IntPtr ppNodeIDs, System.IntPtr ppNodeXYZs);
         
         [System.Runtime.InteropServices.DispIdAttribute(11)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getNodeByID(int NodeID, ref double pXYZ);
         
         [System.Runtime.InteropServices.DispIdAttribute(12)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getElement(int elemNum, ref int pElemID, ref int pEtypeNum, ref int pRtypeNum, ref int pMtypeNum, ref int pNumNodes, ref int pNodes);
         
         [System.Runtime.InteropServices.DispIdAttribute(13)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getElementByID(int elemID, ref int pEtypeNum, ref int pRtypeNum, ref int pMtypeNum, ref int pNumNodes, ref int pNodes);
         
         /// <summary>
@@ -97,12 +97,12 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(14)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int get_resultSetInfo([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultSetInfoType")] WBResultSetInfoType type);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(15)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         double get_resultSetInfoDP([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultSetInfoType")] WBResultSetInfoType type);
         
         /// <summary>
@@ -110,53 +110,53 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// passed by its first element should rely on these counts, not on any fixed size.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(16)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getElementalResults(int elemID, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResult")] WBResult resultType, ref int pNStr, ref int pNComp, ref double pElementalResults);
         
         [System.Runtime.InteropServices.DispIdAttribute(20)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getPseudoShapeData(int etypeNum, int rtypeNum, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBPseudoShapeData")] WBPseudoShapeData type, ref double pData);
         
         [System.Runtime.InteropServices.DispIdAttribute(21)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void Init();
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(30)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         string get_resultTypeName([System.Runtime.InteropServices.InAttribute()] int inum);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(31)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int get_numComponents([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(32)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         string get_componentName([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName, [System.Runtime.InteropServices.InAttribute()] int inum);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(33)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultDataType")]
         WBResultDataType get_resultDataType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(34)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultDataStyle")]
         WBResultDataStyle get_resultDataStyle([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.InteropServices.DispIdAttribute(35)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getStepInfo(ref int LoadStep, ref int SubStep, ref int CumIter);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(37)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int get_resultDataID([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         /// <summary>
@@ -165,12 +165,12 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// method.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(38)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void getNodalResults(int NodeID, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResult")] WBResult resultType, ref double pNodalResults, ref int pNComp);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(39)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int get_resultUnitType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string componentName);
         
         /// <summary>
@@ -180,13 +180,23 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int get_Info([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultReaderInfoType")] WBResultReaderInfoType type);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void set_Info([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultReaderInfoType")] WBResultReaderInfoType type, [System.Runtime.InteropServices.InAttribute()] int pVal);
+    }
+    
+    /// <summary>
+    /// The coclass's second interface. Every member of the coclass is one of IWBReaderPlugIn, so
+    /// it declares none; the native IID is not in these files, so the GUID is its own.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.GuidAttribute("618DE0C5-753E-419A-A397-6AC59559D0FA")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IWBReaderPlugin_SAMCEF {
     }
     
     /// <summary>
@@ -206,100 +216,100 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// attributes and DispIds here must match the interface declarations exactly.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void setFileName([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string fname);
         
         [System.Runtime.InteropServices.DispIdAttribute(4)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getFileInfo(ref double pData);
         
         [System.Runtime.InteropServices.DispIdAttribute(9)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getElementType(int etypeNum, ref int pShape, ref int pOrder, ref int pShell, ref int pStif);
         
         [System.Runtime.InteropServices.DispIdAttribute(10)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getNodes(System.IntPtr ppNodeIDs, System.IntPtr ppNodeXYZs);
         
         [System.Runtime.InteropServices.DispIdAttribute(11)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getNodeByID(int NodeID, ref double pXYZ);
         
         [System.Runtime.InteropServices.DispIdAttribute(12)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getElement(int elemNum, ref int pElemID, ref int pEtypeNum, ref int pRtypeNum, ref int pMtypeNum, ref int pNumNodes, ref int pNodes);
         
         [System.Runtime.InteropServices.DispIdAttribute(13)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getElementByID(int elemID, ref int pEtypeNum, ref int pRtypeNum, ref int pMtypeNum, ref int pNumNodes, ref int pNodes);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(14)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int get_resultSetInfo([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultSetInfoType")] WBResultSetInfoType type);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(15)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern double get_resultSetInfoDP([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultSetInfoType")] WBResultSetInfoType type);
         
         [System.Runtime.InteropServices.DispIdAttribute(16)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getElementalResults(int elemID, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResult")] WBResult resultType, ref int pNStr, ref int pNComp, ref double pElementalResults);
         
         [System.Runtime.InteropServices.DispIdAttribute(20)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getPseudoShapeData(int etypeNum, int rtypeNum, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBPseudoShapeData")] WBPseudoShapeData type, ref double pData);
         
         [System.Runtime.InteropServices.DispIdAttribute(21)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Init();
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(30)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_resultTypeName([System.Runtime.InteropServices.InAttribute()] int inum);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(31)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int get_numComponents([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(32)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_componentName([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName, [System.Runtime.InteropServices.InAttribute()] int inum);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(33)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultDataType")]
         public virtual extern WBResultDataType get_resultDataType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(34)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultDataStyle")]
         public virtual extern WBResultDataStyle get_resultDataStyle([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.InteropServices.DispIdAttribute(35)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getStepInfo(ref int LoadStep, ref int SubStep, ref int CumIter);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(37)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int get_resultDataID([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName);
         
         [System.Runtime.InteropServices.DispIdAttribute(38)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void getNodalResults(int NodeID, [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResult")] WBResult resultType, ref double pNodalResults, ref int pNComp);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(39)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int get_resultUnitType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ResultName, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string componentName);
         
         /// <summary>
@@ -307,12 +317,12 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int get_Info([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultReaderInfoType")] WBResultReaderInfoType type);
         
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void set_Info([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF.WBResultReaderInfoType")] WBResultReaderInfoType type, [System.Runtime.InteropServices.InAttribute()] int pVal);
     }
     
