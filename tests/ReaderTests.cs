@@ -96,7 +96,7 @@ public class ReaderTests
     {
         var reader = Open();
         var values = new double[6];
-        int a = 0, b = 0, c = 0, d = 0, e = 0;
+        int a = 0, b = 0, c = 0, d = 0;
         var nodes = new int[8];
         Assert.ThrowsAny<Exception>(() => reader.getNodeByID(40, ref values[0]));
         Assert.ThrowsAny<Exception>(() => reader.getElementByID(300, ref a, ref b, ref c, ref d, ref nodes[0]));

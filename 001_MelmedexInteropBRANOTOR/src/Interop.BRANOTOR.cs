@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Ans.ComponentSystem.Interop;
@@ -47,6 +48,7 @@ namespace Melmedex.Interop.BRANOTOR
     {
         // Methods
         [DispId(0x65)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void loadInterfaces([In, MarshalAs(UnmanagedType.IUnknown)] object pAddIn,
             [In, MarshalAs(UnmanagedType.IUnknown)] object pGUIModeler,
             [In, MarshalAs(UnmanagedType.IUnknown)] object pAGObject);
@@ -54,52 +56,69 @@ namespace Melmedex.Interop.BRANOTOR
         /// Runs before the add-in is unloaded.
         /// </summary>
         [DispId(0x66)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void PreUnload();
         [DispId(200)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetFeaClientFromLabel([In, MarshalAs(UnmanagedType.BStr)] string label);
         [DispId(0xc9)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetFeaClientFromHost([In, MarshalAs(UnmanagedType.IDispatch)] object piFeaHost);
         [DispId(0x12d)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetBMString([In, MarshalAs(UnmanagedType.BStr)] string StringID);
         /// <summary>
         /// Returns an integer value looked up by a string key.
         /// </summary>
         [DispId(0x12e)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int constant([In, MarshalAs(UnmanagedType.BStr)] string key);
         [DispId(0x12f)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsBMFeaClient([In, MarshalAs(UnmanagedType.IDispatch)] object pClientFea);
         [DispId(400)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int GetKernelNum();
         [DispId(0x191)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object FlowPath([In] int nKernelID);
         [DispId(0x192)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int NumFeaManaged([In] int nKernelID);
         [DispId(0x193)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetDMFeature([In] int nKernelID, [In] int nFeaPos);
         [DispId(500)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object EventHandler([In] ansBMEventHandlerType EventType);
         [DispId(0x1f5)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void FeatureSelected([In, MarshalAs(UnmanagedType.IDispatch)] object 
             fClient, [In, MarshalAs(UnmanagedType.BStr)] string strParentName);
         [DispId(0x1f6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void PresetTButton();
         [DispId(0x1f7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetFeaSelFilter([In, MarshalAs(UnmanagedType.BStr)] string strKey);
         [DispId(0x1f8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetFeaTButtonCheck([In, MarshalAs(UnmanagedType.BStr)] string strKey);
         [DispId(0x1f9)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ResetLayout();
         /// <summary>
         /// Parameter has no MarshalAs, so the default COM marshalling for bool, a 4-byte integer
         /// value, applies.
         /// </summary>
         [DispId(0x25b)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SuppressAllFluidBodies(bool v);
     }
 
