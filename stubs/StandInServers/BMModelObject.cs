@@ -43,7 +43,9 @@ namespace StandInServers
 
         JArray Points(int nCrvPos, int nSegPos) => (JArray)Segment(nCrvPos, nSegPos)["Points"];
 
-        JObject Segment(int nCrvPos, int nSegPos) => (JObject)Items("Curve")[nCrvPos]["Segment"][nSegPos];
+        JObject Segment(int nCrvPos, int nSegPos) => (JObject)Segments(nCrvPos)[nSegPos];
+
+        JArray Segments(int nCrvPos) => (JArray)Items("Curve")[nCrvPos]["Segment"];
 
         // IBMComponent: the flow path is the nearest one among this object and the objects holding it.
         public object FlowPath => Of(Json.AncestorsAndSelf().OfType<JObject>().Select(o => o["FlowPath"]).FirstOrDefault(f => f != null));
@@ -107,7 +109,7 @@ namespace StandInServers
         public int ParaItemCount => Count("ParaItem");
         public object ParaItem(int nPos) => Item("ParaItem", nPos);
         public int GetCurveNum() => Count("Curve");
-        public int GetSegmentNum(int nCrvPos) => ((JArray)Items("Curve")[nCrvPos]["Segment"]).Count;
+        public int GetSegmentNum(int nCrvPos) => Segments(nCrvPos).Count;
         public int GetSegmentType(int nCrvPos, int nSegPos) => (int)Segment(nCrvPos, nSegPos)["Type"];
         public void SetSegmentType(int nCrvPos, int nSegPos, int nSegType) => Segment(nCrvPos, nSegPos)["Type"] = nSegType;
         public int GetCtrlPtNum(int nCrvPos, int nSegPos) => Points(nCrvPos, nSegPos).Count;
@@ -118,17 +120,18 @@ namespace StandInServers
 
         public void ConvertSegAs(int nCrvPos, int nSegPos, int nSegType, int nNumPts)
         {
-            var points = Points(nCrvPos, nSegPos);
+            var segment = Segment(nCrvPos, nSegPos);
+            var points = (JArray)segment["Points"];
             double[] first = points.First.ToObject<double[]>(), last = points.Last.ToObject<double[]>();
-            Segment(nCrvPos, nSegPos)["Type"] = nSegType;
-            Segment(nCrvPos, nSegPos)["Points"] = new JArray(Enumerable.Range(0, nNumPts).Select(i => (double)i / (nNumPts - 1))
+            segment["Type"] = nSegType;
+            segment["Points"] = new JArray(Enumerable.Range(0, nNumPts).Select(i => (double)i / (nNumPts - 1))
                 .Select(t => new JArray(first[0] + t * (last[0] - first[0]), first[1] + t * (last[1] - first[1]))));
         }
 
         // Interpolates linearly between the control points of the first curve, in order.
         public double ValueAt(double dX)
         {
-            var points = Items("Curve")[0]["Segment"].SelectMany(s => s["Points"]).Select(p => p.ToObject<double[]>()).ToList();
+            var points = Segments(0).SelectMany(s => s["Points"]).Select(p => p.ToObject<double[]>()).ToList();
             for (int i = 1; i < points.Count; i++)
                 if (dX >= points[i - 1][0] && dX <= points[i][0])
                     return points[i - 1][1] + (dX - points[i - 1][0]) / (points[i][0] - points[i - 1][0]) * (points[i][1] - points[i - 1][1]);
