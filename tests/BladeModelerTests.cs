@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
 using Melmedex.Interop.BRANOTOR;
 using Xunit;
 
@@ -100,6 +102,7 @@ public class BladeModelerTests
         Assert.Equal(2, list.NumCamDef);
         var camberline = (IAnsCamberlineDetails)list.GetCamDef(0);
         Assert.Equal((true, 1, 2), (camberline.AngleDef, camberline.AngleDefType, camberline.AngleDataLocation));
+        AssertGettersBeforeSetters(typeof(IAnsCamberlineDetails));
         camberline.ThetaAtRef = 5;
         Assert.Equal(5, camberline.ThetaAtRef);
         Assert.Equal((1, 2, 2, 3), (camberline.GetCurveNum(), camberline.GetSegmentNum(0), camberline.GetSegmentType(0, 1), camberline.GetCtrlPtNum(0, 1)));
@@ -147,6 +150,7 @@ public class BladeModelerTests
         var advanced = (IAnsBladeGeomAdvPropDetails)settings;
         advanced.NumPtForLE = 12;
         Assert.Equal((50, 12, 8), (advanced.NumPtAlongBlade, advanced.NumPtForLE, advanced.NumPtForTE));
+        AssertGettersBeforeSetters(typeof(IAnsBladeGeomAdvPropDetails));
         var layer = (IAnsBMLayerType)settings;
         layer.SpanFraction = 0.25;
         Assert.Equal(((ansBMLayerDefType)2, 0.25, true, false, true, 4), (layer.DefType, layer.SpanFraction, layer.Editable, layer.SpanPara(), layer.IsPara, layer.ParaID));
@@ -175,9 +179,17 @@ public class BladeModelerTests
         var export = (IAnsExportLayerDetails)blade.get_ExportPoints(0);
         export.Output = false;
         Assert.False(export.Output);
+        AssertGettersBeforeSetters(typeof(IAnsExportLayerDetails));
 
         var zone = (IAnsMultiZoneIntfDetails)bm.GetFeaClientFromLabel("Settings");
         zone.Location = 0.35;
         Assert.Equal(("Main", 0.35), (zone.MainBladeName, zone.Location));
+    }
+
+    // A native dual interface has each property's get slot before its put slot.
+    static void AssertGettersBeforeSetters(Type type)
+    {
+        foreach (var property in type.GetProperties().Where(p => p.CanWrite))
+            Assert.True(Marshal.GetComSlotForMethodInfo(property.GetMethod) < Marshal.GetComSlotForMethodInfo(property.SetMethod), property.Name);
     }
 }

@@ -290,11 +290,11 @@ namespace Melmedex.Interop.BRANOTOR
         [DispId(1)]
         int NumPtAlongBlade { [DispId(1)] get; [DispId(1)] [param: In] set; }
         /// <summary>
-        /// The setter is declared before the getter here; for a dual interface that order decides
-        /// the vtable slots, so it must match the COM definition and not be rearranged.
+        /// The getter is declared before the setter; for a dual interface that order decides the
+        /// vtable slots, so it must match the COM definition and not be rearranged.
         /// </summary>
         [DispId(2)]
-        int NumPtForLE { [DispId(2)] [param: In] set; [DispId(2)] get; }
+        int NumPtForLE { [DispId(2)] get; [DispId(2)] [param: In] set; }
         [DispId(3)]
         int NumPtForTE { [DispId(3)] get; [DispId(3)] [param: In] set; }
 
@@ -326,15 +326,15 @@ namespace Melmedex.Interop.BRANOTOR
     public interface IAnsCamberlineDetails
     {
         /// <summary>
-        /// Accessors are declared setter first in this interface; keep that order so the vtable
-        /// layout is unchanged.
+        /// Accessors are declared getter first, as the native vtable has them; keep that order so
+        /// the vtable layout is unchanged.
         /// </summary>
         [DispId(1)]
-        bool AngleDef { [DispId(1)] [param: In] set; [DispId(1)] get; }
+        bool AngleDef { [DispId(1)] get; [DispId(1)] [param: In] set; }
         [DispId(2)]
-        int AngleDefType { [DispId(2)] [param: In] set; [DispId(2)] get; }
+        int AngleDefType { [DispId(2)] get; [DispId(2)] [param: In] set; }
         [DispId(3)]
-        int ThetaReference { [DispId(3)] [param: In] set; [DispId(3)] get; }
+        int ThetaReference { [DispId(3)] get; [DispId(3)] [param: In] set; }
         [DispId(4)]
         double ThetaAtRef { [DispId(4)] get; [DispId(4)] [param: In] set; }
         [DispId(5)]
@@ -397,6 +397,6 @@ namespace Melmedex.Interop.BRANOTOR
     public interface IAnsExportLayerDetails
     {
         [DispId(1)]
-        bool Output { [DispId(1)] [param: In] set; [DispId(1)] get; }
+        bool Output { [DispId(1)] get; [DispId(1)] [param: In] set; }
     }
 }
