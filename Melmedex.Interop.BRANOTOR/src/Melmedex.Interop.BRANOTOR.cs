@@ -7,11 +7,10 @@ namespace Melmedex.Interop.BRANOTOR
 {
 	/// <summary>
 	/// Interop view of a COM interface; members bind by DispId, not by name or order, so a DispId
-	/// must match the native type library or calls reach the wrong member. TypeLibType 4160
-	/// combines the dual and dispatchable flags.
+	/// must match the native type library or calls reach the wrong member.
 	/// </summary>
 	[Guid("16AD7861-8985-49F7-8084-0B8EC408F3A7")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IAnsLEDetails
 	{
@@ -87,7 +86,7 @@ namespace Melmedex.Interop.BRANOTOR
 		object GetSketch();
 	}
 	[Guid("6CB473B5-33AC-40A3-9B00-93689050D3C7")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IAnsMultiZoneIntfDetails
 	{
@@ -119,7 +118,7 @@ namespace Melmedex.Interop.BRANOTOR
 	/// two cannot stand in for each other even though their shapes match.
 	/// </summary>
 	[Guid("380B306B-A40F-4E70-8D10-A02D187D4AD2")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IAnsTEDetails
 	{
@@ -179,7 +178,7 @@ namespace Melmedex.Interop.BRANOTOR
 		object GetSketch();
 	}
 	[Guid("6435C53A-CC87-4FAE-A601-AA70126C2192")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IAnsThicknessDetails
 	{
@@ -282,7 +281,7 @@ namespace Melmedex.Interop.BRANOTOR
 		void ConvertSegAs([In] int nCrvPos, [In] int nSegPos, [In] int nSegType, [In] int nNumPts);
 	}
 
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("72D26F74-2E1C-41E1-9D14-A816DC93FC3B")]
 	[ComImport]
 	public interface IAnsThroatLayerDetails
@@ -304,7 +303,7 @@ namespace Melmedex.Interop.BRANOTOR
 		}
 	}
 
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("0C7E6CBE-9CE2-40BC-8CEC-2808A577683C")]
 	[ComImport]
 	public interface IAnsValidThroatDetails
@@ -344,7 +343,7 @@ namespace Melmedex.Interop.BRANOTOR
 	}
 
 	[Guid("188B2477-9615-42AF-892C-AD1FAED3B8F6")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IAnsVistaGeoBodyListDetails
 	{
@@ -363,7 +362,7 @@ namespace Melmedex.Interop.BRANOTOR
 	}
 	[ComImport]
 	[Guid("6BC5BF71-4F90-4DE6-A196-7B2C4C6C2369")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IBMComponent
 	{
 		[DispId(1)]
@@ -500,7 +499,7 @@ namespace Melmedex.Interop.BRANOTOR
 	/// </summary>
 	[ComImport]
 	[Guid("071687BC-E985-474E-B42B-12C4145BC9BB")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IBMGraphEvents
 	{
 		[DispId(1)]

@@ -36,12 +36,12 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
     }
     
     /// <summary>
-    /// The flags value 4160 is 4096 plus 64, which marks the interface as dispatchable and dual.
-    /// Callers can reach it through its vtable or through IDispatch by DispId. Member order here
-    /// must match the native vtable, so do not reorder, insert or remove members. The GUID is the
-    /// interface IID and must stay as it is for QueryInterface to succeed.
+    /// The flags mark the interface as dispatchable and dual. Callers can reach it through its
+    /// vtable or through IDispatch by DispId. Member order here must match the native vtable, so do
+    /// not reorder, insert or remove members. The GUID is the interface IID and must stay as it is
+    /// for QueryInterface to succeed.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("FD568188-2552-4174-B6BA-AC3DEF044CAF")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ComConversionLossAttribute()]
@@ -193,19 +193,19 @@ namespace Melmedex.Interop.WBRESULTREADERPLUGIN_SAMCEF {
     /// The coclass's second interface. Every member of the coclass is one of IWBReaderPlugIn, so
     /// it declares none; the native IID is not in these files, so the GUID is its own.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("618DE0C5-753E-419A-A397-6AC59559D0FA")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IWBReaderPlugin_SAMCEF {
     }
     
     /// <summary>
-    /// TypeLibType 2 marks the coclass as creatable. ClassInterface 0 means no extra class
+    /// FCanCreate marks the coclass as creatable. ClassInterfaceType.None means no extra class
     /// interface is generated, so callers reach the object only through the two interfaces it
     /// lists. The GUID is the CLSID used when the object is created.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("A77001F7-72B5-4C8B-9DAE-120E9FA397D4")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class WBReaderPlugin_SAMCEFClass : IWBReaderPlugIn, IWBReaderPlugin_SAMCEF {
