@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Security;
 using Ans.ComponentSystem.Interop;
 
 namespace Melmedex.Interop.BRANOTOR
@@ -46,7 +45,6 @@ namespace Melmedex.Interop.BRANOTOR
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class BMObjectsClass : IBMObjects
     {
-        // Methods
         [DispId(0x65)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void loadInterfaces([In, MarshalAs(UnmanagedType.IUnknown)] object pAddIn,
@@ -99,8 +97,8 @@ namespace Melmedex.Interop.BRANOTOR
         public virtual extern object EventHandler([In] ansBMEventHandlerType EventType);
         [DispId(0x1f5)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void FeatureSelected([In, MarshalAs(UnmanagedType.IDispatch)] object 
-            fClient, [In, MarshalAs(UnmanagedType.BStr)] string strParentName);
+        public virtual extern void FeatureSelected([In, MarshalAs(UnmanagedType.IDispatch)] object fClient,
+            [In, MarshalAs(UnmanagedType.BStr)] string strParentName);
         [DispId(0x1f6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void PresetTButton();
@@ -273,11 +271,11 @@ namespace Melmedex.Interop.BRANOTOR
         [DispId(0x65)]
         string Title();
 
-    /// <summary>
-    /// The vtable slot order of dual interfaces follows declaration order, so the members of this
-    /// interface must not be reordered.
-    /// </summary>
-    [return: MarshalAs(UnmanagedType.BStr)]
+        /// <summary>
+        /// The vtable slot order of dual interfaces follows declaration order, so the members of this
+        /// interface must not be reordered.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(0x66)]
         string LocalizePropertyName([In, MarshalAs(UnmanagedType.BStr)] string propName);
     }

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.CSharp;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices; 
 
